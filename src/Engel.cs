@@ -1,0 +1,57 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the obstacle back and forth along x between two cubes found by name.
+/// </summary>
+public class engel : MonoBehaviour {
+	
+	/// <summary>
+	/// Distance per frame, so real speed follows the frame rate: 0.1 at 60 fps is 6 units per
+	/// second.
+	/// </summary>
+	public float fSpeed;
+	private Vector3 v3Possion;
+	/// <summary>
+	/// Direction flag: 0 moves toward lower x, 1 toward higher x. It starts at 0.
+	/// </summary>
+	private int f;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(f == 0)
+		{
+		v3Possion.x = transform.position.x - fSpeed;
+		v3Possion.y = transform.position.y;
+		// z is pinned to 0 every frame.
+		v3Possion.z = 0;
+		transform.position = v3Possion;
+		}
+		if(f == 1)
+		{
+		v3Possion.x = transform.position.x + fSpeed;
+		v3Possion.y = transform.position.y;
+		v3Possion.z = 0;
+		transform.position = v3Possion;
+		}
+	}
+	void OnCollisionEnter(Collision collision) 
+    {
+
+        // Turning relies on these exact object names. Unity raises OnCollisionEnter only if both
+        // objects have colliders and at least one has a Rigidbody.
+        if (collision.gameObject.name == "SolCube") 
+        {
+			f = 1; 
+			Debug.Log (collision);
+        }
+		if(collision.gameObject.name == "SagCube")
+		{
+			f = 0;
+			Debug.Log (collision);
+		}
+    }
+}

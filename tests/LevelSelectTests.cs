@@ -1,0 +1,31 @@
+using UnityEngine;
+using Xunit;
+using static Game;
+
+public class LevelSelectTests
+{
+    [Fact]
+    public void Level1IsOpenWithNothingSaved()
+    {
+        Program.Start(false);
+        Play("click 640 360", "wait", "wait");
+        Assert.Contains("button _lock (325, 65, 320, 180)", Engine.drawn);
+        Assert.Contains("button _comings (965, 560, 320, 180)", Engine.drawn);
+        Play("click 160 100", "wait");
+        Assert.Equal("level1", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void CellsOpenAtTheirThresholdAndLockedOnesLoadNothing()
+    {
+        Program.Start(false);
+        PlayerPrefs.SetInt("level", 12);
+        Play("click 640 360", "wait", "wait");
+        Assert.DoesNotContain("button _lock (965, 385, 320, 180)", Engine.drawn);
+        Assert.Contains("button _lock (5, 560, 320, 180)", Engine.drawn);
+        Play("click 160 650", "wait");
+        Assert.Equal("load_level", Application.loadedLevelName);
+        Play("key Escape", "wait");
+        Assert.Equal(0, Application.loadedLevel);
+    }
+}

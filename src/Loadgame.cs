@@ -277,9 +277,7 @@ public class Loadgame : MonoBehaviour {
             {
             }
         }
-        // Thresholds jump here: level 14 needs 24 and level 15 needs 25, so saved values from 14
-        // to 23 still show it locked.
-        if (PlayerPrefs.GetInt("level") >=24)//level14 icin gerekli skor 24
+        if (PlayerPrefs.GetInt("level") >=14)//level14 icin gerekli skor 14
         {
             if (GUI.Button(new Rect(a2, b4, a, b), _level14))
             {
@@ -295,7 +293,7 @@ public class Loadgame : MonoBehaviour {
             {
             }
         }
-        if (PlayerPrefs.GetInt("level") >= 25)//level 15 icin gerekli skor 25
+        if (PlayerPrefs.GetInt("level") >= 15)//level 15 icin gerekli skor 15
         {
             if (GUI.Button(new Rect(a3, b4, a, b), _level15))
             {

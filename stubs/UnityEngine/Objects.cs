@@ -23,8 +23,6 @@ namespace UnityEngine
                 clone.gameObject = copy;
                 if (clone is Renderer)
                     ((Renderer)clone).material = (Material)((Renderer)c).material.MemberwiseClone();
-                if (clone is MonoBehaviour)
-                    ((MonoBehaviour)clone).started = false;
                 copy.components.Add(clone);
             }
             return copy;
@@ -35,8 +33,6 @@ namespace UnityEngine
         {
             Engine.destroyed.Add((GameObject)obj);
         }
-
-        public override string ToString() { return name; }
     }
 
     public sealed class GameObject : Object
@@ -84,7 +80,6 @@ namespace UnityEngine
         public GameObject gameObject;
         public Transform transform { get { return gameObject.transform; } }
         public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-        public override string ToString() { return gameObject.name + " (" + GetType().Name + ")"; }
     }
 
     public class MonoBehaviour : Component

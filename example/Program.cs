@@ -62,10 +62,11 @@ public class Program
                 break;
             case "hit":
             case "enter":
-                if (Find(w[1]) == null || Find(w[2]) == null)
+                GameObject a = Find(w[1]), b = Find(w[2]);
+                if (a == null || b == null)
                     Console.WriteLine("no such object in the scene");
                 else
-                    Engine.Contact(Find(w[1]), Find(w[2]), w[0] == "enter");
+                    Engine.Contact(a, b, w[0] == "enter");
                 break;
             case "wait":
                 for (int i = w.Length > 1 ? int.Parse(w[1]) : 1; i > 0 && !Engine.quit; i--)

@@ -38,9 +38,7 @@ public class TargetTests
     [Fact]
     public void GameOverStopsInputAndReplayReloadsTheLevel()
     {
-        Level(1);
-        Play("tap", "wait", "hit player1(Clone) engel", "wait");
-        Assert.Contains("_gameOverImage (540, 335, 200, 50)", Engine.drawn);
+        GameOverOn("engel");
         Play("tap", "wait");
         Assert.Single(Engine.objects.FindAll(o => o.name == "player1(Clone)"));
         Play("click 640 410", "wait", "wait");
@@ -54,10 +52,16 @@ public class TargetTests
     [Fact]
     public void EscapeOnAPanelGoesToTheMenu()
     {
-        Level(1);
-        Play("tap", "wait", "hit player1(Clone) lazer", "wait");
-        Assert.Contains("_gameOverImage (540, 335, 200, 50)", Engine.drawn);
+        GameOverOn("lazer");
         Play("key Escape", "wait");
         Assert.Equal(0, Application.loadedLevel);
+    }
+
+    /// <summary>Launches a ball on level 1 into the obstacle and checks that the game-over panel shows.</summary>
+    static void GameOverOn(string obstacle)
+    {
+        Level(1);
+        Play("tap", "wait", "hit player1(Clone) " + obstacle, "wait");
+        Assert.Contains("_gameOverImage (540, 335, 200, 50)", Engine.drawn);
     }
 }

@@ -42,6 +42,12 @@ public class MainmenuGui : MonoBehaviour {
           reklamObjesi.Hide();
       } 
 
+    // The banner outlives the scene unless it is destroyed with it.
+    void OnDestroy()
+    {
+        reklamObjesi.Destroy();
+    }
+
     void OnGUI()
     {
         GUI.skin = _guiSkin;

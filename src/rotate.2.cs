@@ -74,6 +74,12 @@ public class rotate : MonoBehaviour
 		reklamObjesi.Show();
     }
 
+    // The banner outlives the scene unless it is destroyed with it.
+    void OnDestroy()
+    {
+        reklamObjesi.Destroy();
+    }
+
     // Update is called once per frame
     void Update()
     {

@@ -25,8 +25,8 @@ public class rotate3 : MonoBehaviour
 
 	void OnCollisionEnter(Collision collision)
 	{
-		// Only the spawned clone's name matches; hits by any other object don't count.
-		if (collision.gameObject.name == "player1(Clone)")
+		// Only the spawned clone's name matches; hits by any other object, or after the last ball, don't count.
+		if ((balls > 0) && (collision.gameObject.name == "player1(Clone)"))
 		{
 			Debug.Log ("Game Over");
 			scorep =scorep + 10;

@@ -74,5 +74,8 @@ public class LaunchTests
         Play("hit player1(Clone) rota", "wait", "hit player1(Clone) rota", "wait", "hit player1(Clone) rota", "wait");
         Assert.Equal("Ball:0", Find("ball").GetComponent<GUIText>().text);
         Assert.Contains("_levelcopmleteImage (555, 335, 200, 50)", Engine.drawn);
+        Play("key UpArrow", "wait", "hit player1(Clone) rota", "wait");
+        Assert.Equal("Ball:0", Find("ball").GetComponent<GUIText>().text);
+        Assert.Contains("_levelcopmleteImage (555, 335, 200, 50)", Engine.drawn);
     }
 }

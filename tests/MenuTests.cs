@@ -25,7 +25,9 @@ public class MenuTests
         Program.Start(false);
         Play("click 640 360", "wait");
         Assert.Equal("load_level", Application.loadedLevelName);
-        Play("key Escape", "wait", "click 640 420", "wait");
+        Play("key Escape", "wait", "wait");
+        Assert.Single(GoogleMobileAds.Api.BannerView.live);
+        Play("click 640 420", "wait");
         Assert.True(Engine.quit);
     }
 }

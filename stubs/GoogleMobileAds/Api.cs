@@ -1,5 +1,5 @@
 // Stand-in for the mobile ad service's banner API: no ad is fetched. BannerView keeps whether it is shown and
-// prints a line on Show and on Hide. AdPosition comes from src/GoogleMobileAds/Api/AdEnum.cs.
+// which banners live until Destroy, and prints a line on Show, Hide and Destroy. AdPosition comes from src/GoogleMobileAds/Api/AdEnum.cs.
 namespace GoogleMobileAds.Api
 {
     public class AdSize
@@ -17,9 +17,14 @@ namespace GoogleMobileAds.Api
 
     public class BannerView
     {
+        /// <summary>Banners made and not yet destroyed, as the device holds them.</summary>
+        public static readonly System.Collections.Generic.List<BannerView> live = new System.Collections.Generic.List<BannerView>();
         public bool shown;
 
-        public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
+        public BannerView(string adUnitId, AdSize adSize, AdPosition position)
+        {
+            live.Add(this);
+        }
 
         public void LoadAd(AdRequest request) { }
 
@@ -33,6 +38,12 @@ namespace GoogleMobileAds.Api
         {
             shown = false;
             System.Console.WriteLine("Banner hidden");
+        }
+
+        public void Destroy()
+        {
+            live.Remove(this);
+            System.Console.WriteLine("Banner destroyed");
         }
     }
 }

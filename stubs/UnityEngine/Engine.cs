@@ -100,6 +100,9 @@ namespace UnityEngine
 
         static void Load(int index)
         {
+            foreach (MonoBehaviour b in Behaviours())
+                if (b.started)
+                    Call(b, "OnDestroy");
             objects.Clear();
             invokes.Clear();
             destroyed.Clear();

@@ -1,5 +1,5 @@
-// Stand-in for the mobile ad service's banner API: no ad is fetched. BannerView keeps whether it is shown and
-// which banners live until Destroy, and prints a line on Show, Hide and Destroy. AdPosition comes from src/GoogleMobileAds/Api/AdEnum.cs.
+// Stand-in for the mobile ad service's banner API: no ad is fetched. BannerView keeps which banners live until
+// Destroy, and prints a line on Show, Hide and Destroy. AdPosition comes from src/GoogleMobileAds/Api/AdEnum.cs.
 namespace GoogleMobileAds.Api
 {
     public class AdSize
@@ -19,7 +19,6 @@ namespace GoogleMobileAds.Api
     {
         /// <summary>Banners made and not yet destroyed, as the device holds them.</summary>
         public static readonly System.Collections.Generic.List<BannerView> live = new System.Collections.Generic.List<BannerView>();
-        public bool shown;
 
         public BannerView(string adUnitId, AdSize adSize, AdPosition position)
         {
@@ -30,13 +29,11 @@ namespace GoogleMobileAds.Api
 
         public void Show()
         {
-            shown = true;
             System.Console.WriteLine("Banner shown");
         }
 
         public void Hide()
         {
-            shown = false;
             System.Console.WriteLine("Banner hidden");
         }
 

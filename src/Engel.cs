@@ -10,7 +10,7 @@ public class engel : MonoBehaviour {
 	/// second.
 	/// </summary>
 	public float fSpeed;
-	private Vector3 v3Possion;
+	private Vector3 v3Position;
 	/// <summary>
 	/// Direction flag: 0 moves toward lower x, 1 toward higher x. It starts at 0.
 	/// </summary>
@@ -24,18 +24,18 @@ public class engel : MonoBehaviour {
 	void Update () {
 		if(f == 0)
 		{
-		v3Possion.x = transform.position.x - fSpeed;
-		v3Possion.y = transform.position.y;
+		v3Position.x = transform.position.x - fSpeed;
+		v3Position.y = transform.position.y;
 		// z is pinned to 0 every frame.
-		v3Possion.z = 0;
-		transform.position = v3Possion;
+		v3Position.z = 0;
+		transform.position = v3Position;
 		}
 		if(f == 1)
 		{
-		v3Possion.x = transform.position.x + fSpeed;
-		v3Possion.y = transform.position.y;
-		v3Possion.z = 0;
-		transform.position = v3Possion;
+		v3Position.x = transform.position.x + fSpeed;
+		v3Position.y = transform.position.y;
+		v3Position.z = 0;
+		transform.position = v3Position;
 		}
 	}
 	void OnCollisionEnter(Collision collision) 

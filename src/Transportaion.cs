@@ -9,7 +9,7 @@ public class Transportaion : MonoBehaviour {
     /// f starts at 0, so the platform first moves left.
     /// </summary>
     int f;//1 saga gider 0 sola gider
-    Vector3 v3Possion;
+    Vector3 v3Position;
 
 	
 	void Start () {
@@ -22,20 +22,20 @@ public class Transportaion : MonoBehaviour {
         // Moves fSpeed units per frame rather than per second, and pins z to 0.
         if (f == 0)
         {
-            v3Possion.x = transform.position.x - fSpeed;
-            v3Possion.y = transform.position.y;
-            v3Possion.z = 0;
+            v3Position.x = transform.position.x - fSpeed;
+            v3Position.y = transform.position.y;
+            v3Position.z = 0;
 
-            transform.position = v3Possion;
+            transform.position = v3Position;
              
         }
         if (f == 1)
         {
-            v3Possion.x = transform.position.x + fSpeed;
-            v3Possion.y = transform.position.y;
-            v3Possion.z = 0;
+            v3Position.x = transform.position.x + fSpeed;
+            v3Position.y = transform.position.y;
+            v3Position.z = 0;
 
-            transform.position = v3Possion;
+            transform.position = v3Position;
         }
     
 	}

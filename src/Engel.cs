@@ -14,7 +14,7 @@ public class engel : MonoBehaviour {
 	/// <summary>
 	/// Direction flag: 0 moves toward lower x, 1 toward higher x. It starts at 0.
 	/// </summary>
-	private int f;
+	private int direction;
 	// Use this for initialization
 	void Start () {
 	
@@ -22,7 +22,7 @@ public class engel : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(f == 0)
+		if(direction == 0)
 		{
 		v3Position.x = transform.position.x - fSpeed;
 		v3Position.y = transform.position.y;
@@ -30,7 +30,7 @@ public class engel : MonoBehaviour {
 		v3Position.z = 0;
 		transform.position = v3Position;
 		}
-		if(f == 1)
+		if(direction == 1)
 		{
 		v3Position.x = transform.position.x + fSpeed;
 		v3Position.y = transform.position.y;
@@ -45,12 +45,12 @@ public class engel : MonoBehaviour {
         // objects have colliders and at least one has a Rigidbody.
         if (collision.gameObject.name == "SolCube") 
         {
-			f = 1; 
+			direction = 1; 
 			Debug.Log (collision);
         }
 		if(collision.gameObject.name == "SagCube")
 		{
-			f = 0;
+			direction = 0;
 			Debug.Log (collision);
 		}
     }

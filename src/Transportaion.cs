@@ -6,9 +6,9 @@ public class Transportaion : MonoBehaviour {
     public float fSpeed;
     public GameObject kures;
     /// <summary>
-    /// f starts at 0, so the platform first moves left.
+    /// direction starts at 0, so the platform first moves left.
     /// </summary>
-    int f;//1 saga gider 0 sola gider
+    int direction;//1 saga gider 0 sola gider
     Vector3 v3Position;
 
 	
@@ -20,7 +20,7 @@ public class Transportaion : MonoBehaviour {
 	void Update () {
 
         // Moves fSpeed units per frame rather than per second, and pins z to 0.
-        if (f == 0)
+        if (direction == 0)
         {
             v3Position.x = transform.position.x - fSpeed;
             v3Position.y = transform.position.y;
@@ -29,7 +29,7 @@ public class Transportaion : MonoBehaviour {
             transform.position = v3Position;
              
         }
-        if (f == 1)
+        if (direction == 1)
         {
             v3Position.x = transform.position.x + fSpeed;
             v3Position.y = transform.position.y;
@@ -46,12 +46,12 @@ public class Transportaion : MonoBehaviour {
     {
         if (collision.gameObject.name == "SolCube")
         {
-            f = 1;
+            direction = 1;
             Debug.Log(collision);
         }
         if (collision.gameObject.name == "SagCube")
         {
-            f = 0;
+            direction = 0;
             Debug.Log(collision);
         }
 

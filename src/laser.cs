@@ -5,7 +5,7 @@ using UnityEngine;
 public class laser : MonoBehaviour {
 	
     public GameObject lazer;
-int f;
+int frameCount;
 	void Start ()
 	{
 	
@@ -14,23 +14,23 @@ int f;
 	// Update is called once per frame
 	void Update ()
 	{
-		// Both checks can pass in one frame. With f from 0 to 19 the laser shows for 20 frames. At
-		// f 20 it is shown and hidden in the same frame, and f jumps to 22. From 22 to 39 it stays
-		// hidden, and reaching 40 resets f to 0 in that frame. One cycle is 39 frames, 20 visible
-		// and 19 hidden, about 0.65 s at 60 fps.
-		if(f <= 20)
+		// Both checks can pass in one frame. With frameCount from 0 to 19 the laser shows for 20
+		// frames. At frameCount 20 it is shown and hidden in the same frame, and frameCount jumps to
+		// 22. From 22 to 39 it stays hidden, and reaching 40 resets frameCount to 0 in that frame.
+		// One cycle is 39 frames, 20 visible and 19 hidden, about 0.65 s at 60 fps.
+		if(frameCount <= 20)
 			{
 					lazer.SetActive(true);
-					f = f + 1;
+					frameCount = frameCount + 1;
 			}
-		if(f>= 20)
+		if(frameCount>= 20)
 		{
 			lazer.SetActive(false);
-			f = f + 1;
+			frameCount = frameCount + 1;
 		}
-		if(f == 40)
+		if(frameCount == 40)
 		{
-			f = 0;
+			frameCount = 0;
 		}
 	}
 }

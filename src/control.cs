@@ -22,7 +22,7 @@ public class control : MonoBehaviour {
     /// Colour of the last ball launched on alternating levels. The next tap launches the other
     /// colour of the pair.
     /// </summary>
-    private Color cour;
+    private Color lastColour;
     /// <summary>
     /// Every ball starts from the world origin.
     /// </summary>
@@ -52,21 +52,21 @@ public class control : MonoBehaviour {
             rota.renderer.material.mainTexture = txtur1;
 
             // Seeds the alternation. On level4 the first tap sees red and launches blue.
-            cour = Color.red;
+            lastColour = Color.red;
         }
         if (Application.loadedLevelName == "level5")
         {
             rota.renderer.material.color = Color.white;
             rota.renderer.material.mainTexture = txtur1;
             // The first tap on level5 sees red and launches green.
-            cour = Color.red;
+            lastColour = Color.red;
         }
         if (Application.loadedLevelName == "level6")
         {
             rota.renderer.material.color = Color.white;
             rota.renderer.material.mainTexture = txtur1;
             // The first tap on level6 sees blue and launches green.
-            cour = Color.blue;
+            lastColour = Color.blue;
         }
 
 	}
@@ -144,26 +144,26 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        // cour still holds the previous ball's colour here. The branch flips it
-                        // first and then paints the new ball with it. sphere2 shows the colour
+                        // lastColour still holds the previous ball's colour here. The branch flips
+                        // it first and then paints the new ball with it. sphere2 shows the colour
                         // just fired, and spheres 1 and 3 show the other one.
-                        if (cour == Color.red)
+                        if (lastColour == Color.red)
                         {
                             // Blue balls leave at 60 and red at 10, so the two colours of a pair
                             // travel at very different speeds.
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.red;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.red;
                             instance.rigidbody.AddRelativeForce(transform.up * 60f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.red;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.red;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 10f, ForceMode.Impulse);
                         }
@@ -179,21 +179,21 @@ public class control : MonoBehaviour {
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
                         // Same alternation with red and green: green at 30, red at 10.
-                        if (cour == Color.red)
+                        if (lastColour == Color.red)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.red;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.red;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.red;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.red;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 10f, ForceMode.Impulse);
                         }
@@ -210,21 +210,21 @@ public class control : MonoBehaviour {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
                         // From level6 on, the pair is blue and green: green is launched at 30,
                         // blue at 60.
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 60f, ForceMode.Impulse);
                         }
@@ -232,9 +232,9 @@ public class control : MonoBehaviour {
                     }
                 }
             }
-            // Start sets no colour from level7 onwards. cour begins as the default Color, which is
-            // not blue, so the first tap takes the else branch and launches blue. rota keeps the
-            // material the scene gives it.
+            // Start sets no colour from level7 onwards. lastColour begins as the default Color,
+            // which is not blue, so the first tap takes the else branch and launches blue. rota
+            // keeps the material the scene gives it.
             if (Application.loadedLevelName == "level7")
             {
                 foreach (Touch t in Input.touches)
@@ -242,21 +242,21 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 60f, ForceMode.Impulse);
                         }
@@ -271,22 +271,22 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             // Level8 narrows the gap between the two speeds to 35 and 55.
                             instance.rigidbody.AddRelativeForce(transform.up * 35f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 55f, ForceMode.Impulse);
                         }
@@ -301,21 +301,21 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             // From level9 on, blue is launched at 50 instead of 60.
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
@@ -331,21 +331,21 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                         }
@@ -360,21 +360,21 @@ public class control : MonoBehaviour {
                     if (t.phase == TouchPhase.Began)
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                         }
@@ -391,21 +391,21 @@ public class control : MonoBehaviour {
                             if (Input.GetKeyDown(KeyCode.UpArrow))
                             { 
                             instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
-                            if (cour == Color.blue)
+                            if (lastColour == Color.blue)
                             {
-                                cour = Color.green;
-                                instance.renderer.material.color = cour;
+                                lastColour = Color.green;
+                                instance.renderer.material.color = lastColour;
                                 sphere1.renderer.material.color = Color.blue;
-                                sphere2.renderer.material.color = cour;
+                                sphere2.renderer.material.color = lastColour;
                                 sphere3.renderer.material.color = Color.blue;
                                 instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                             }
                             else
                             {
-                                cour = Color.blue;
-                                instance.renderer.material.color = cour;
+                                lastColour = Color.blue;
+                                instance.renderer.material.color = lastColour;
                                 sphere1.renderer.material.color = Color.green;
-                                sphere2.renderer.material.color = cour;
+                                sphere2.renderer.material.color = lastColour;
                                 sphere3.renderer.material.color = Color.green;
                                 instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                             }
@@ -424,21 +424,21 @@ public class control : MonoBehaviour {
                         // Gravity is off on levels 13 to 15, so a ball keeps moving along its
                         // launch direction instead of dropping.
                         instance.rigidbody.useGravity = false;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                         }
@@ -454,21 +454,21 @@ public class control : MonoBehaviour {
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
                         instance.rigidbody.useGravity = false;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                         }
@@ -484,21 +484,21 @@ public class control : MonoBehaviour {
                     {
                         instance = Instantiate(kucukKurePrefab, originPoint, Quaternion.identity) as GameObject;
                         instance.rigidbody.useGravity = false;
-                        if (cour == Color.blue)
+                        if (lastColour == Color.blue)
                         {
-                            cour = Color.green;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.green;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.blue;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.blue;
                             instance.rigidbody.AddRelativeForce(transform.up * 30f, ForceMode.Impulse);
                         }
                         else
                         {
-                            cour = Color.blue;
-                            instance.renderer.material.color = cour;
+                            lastColour = Color.blue;
+                            instance.renderer.material.color = lastColour;
                             sphere1.renderer.material.color = Color.green;
-                            sphere2.renderer.material.color = cour;
+                            sphere2.renderer.material.color = lastColour;
                             sphere3.renderer.material.color = Color.green;
                             instance.rigidbody.AddRelativeForce(transform.up * 50f, ForceMode.Impulse);
                         }

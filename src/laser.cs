@@ -14,10 +14,10 @@ int frameCount;
 	// Update is called once per frame
 	void Update ()
 	{
-		// Both checks can pass in one frame. With frameCount from 0 to 19 the laser shows for 20
-		// frames. At frameCount 20 it is shown and hidden in the same frame, and frameCount jumps to
-		// 22. From 22 to 39 it stays hidden, and reaching 40 resets frameCount to 0 in that frame.
-		// One cycle is 39 frames, 20 visible and 19 hidden, about 0.65 s at 60 fps.
+		// Both checks can pass in one frame. From frameCount 0 to 18 the laser shows. At 19 it is
+		// shown and hidden in the same frame, and frameCount jumps to 21. From 21 to 39 it stays
+		// hidden, and reaching 40 resets frameCount to 0 in that frame. One cycle is 39 frames, 19
+		// visible and 20 hidden, about 0.65 s at 60 fps.
 		if(frameCount <= 20)
 			{
 					lazer.SetActive(true);
